@@ -1223,11 +1223,12 @@ public sealed class SettingsForm : System.Windows.Forms.Form {
             autoBackupEncodingComboBox.Properties.Items.Add(kv[0]);
         }
 
-        // Encoding.GetEncoding throws for a name it does not know. The exception is swallowed, so
-        // the combo is left with whatever it held before and the form still opens.
+        // The stored Name selects the DisplayName of its encoding, the text of its combo item. A name
+        // that no encoding has finds nothing and throws. The exception is swallowed, so the combo
+        // is left with whatever it held before and the form still opens.
         try { 
             if (settings.boj().bhp().CompareTo(Globals.bia) == 0) dialogEncodingComboBox.SelectedItem = Globals.bia; 
-            else dialogEncodingComboBox.SelectedItem = System.Text.Encoding.GetEncoding(settings.boj().bhp()).EncodingName;
+            else dialogEncodingComboBox.SelectedItem = Array.Find(System.Text.Encoding.GetEncodings(), ei => ei.Name == settings.boj().bhp()).DisplayName;
         }
         catch (Exception) { }
 
@@ -1235,7 +1236,7 @@ public sealed class SettingsForm : System.Windows.Forms.Form {
         // unchanged.
         try {
             if (settings.boj().bhq().CompareTo(Globals.bia) == 0) autoBackupEncodingComboBox.SelectedItem = Globals.bia; 
-            else autoBackupEncodingComboBox.SelectedItem = System.Text.Encoding.GetEncoding(settings.boj().bhq()).EncodingName;
+            else autoBackupEncodingComboBox.SelectedItem = Array.Find(System.Text.Encoding.GetEncodings(), ei => ei.Name == settings.boj().bhq()).DisplayName;
         }
         catch (Exception) { }
 
