@@ -17,7 +17,7 @@ public sealed class ConflictDialog : Form
 /******************************************************************************/
    public ConflictDialog(AppSettings app_settings,List<int[]> index_list,bool check_database,bool check_duplicates)
    {InitializeComponent();
-    Text=(check_duplicates==true?"Duplicate addresses":"Invalid addresses")+(check_database==true?" in the database":" in the lists");
+    ConflictGroupControl.Text=(check_duplicates==true?"Duplicate addresses":"Invalid addresses")+(check_database==true?" in the database":" in the lists")+", checked ones are unselected";
     foreach (int[] index in index_list)
     {ConflictCheckedListBox.Items.Add(new CheckedListBoxItem(index,app_settings.Get_Email_Address(index)),true);
     }
@@ -52,7 +52,7 @@ public sealed class ConflictDialog : Form
     MaximizeBox=false;
     MinimizeBox=false;
     StartPosition=FormStartPosition.CenterScreen;
-    ConflictGroupControl.Text="Checked entries are unselected";
+    Text=Globals.ApplicationTitle;
     ConflictGroupControl.ResumeLayout(false);
     ResumeLayout(false);
    }

@@ -3,18 +3,17 @@
 using System;
 
 namespace DevExpress.XtraEditors.Controls {
-    public enum ButtonPredefines { Ellipsis, Combo }
-    public enum TextEditStyles { Standard, DisableTextEditor }
+    public enum ButtonPredefines { Combo }
+    public enum TextEditStyles { DisableTextEditor }
 
     public class EditorButton {
-        public EditorButton() : this(ButtonPredefines.Ellipsis) {
+        public EditorButton() {
         }
 
+        // A combo box draws its own drop-down button, so the kind changes nothing.
         public EditorButton(ButtonPredefines kind) {
-            Kind = kind;
         }
 
-        public ButtonPredefines Kind { get; private set; }
         // The position of the button in its editor's Buttons.
         public int Index { get; internal set; }
     }

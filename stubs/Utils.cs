@@ -9,7 +9,7 @@ namespace DevExpress.Utils {
     public enum HorzAlignment { Default }
 
     public class ToolTipController : Component {
-        private readonly ToolTip toolTip = new ToolTip();
+        private readonly ToolTip toolTip = new ToolTip { ShowAlways = true };
 
         public ToolTipController(IContainer container) {
             container.Add(this);

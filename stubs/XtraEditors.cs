@@ -104,7 +104,6 @@ namespace DevExpress.XtraEditors {
         public EditorButtonCollection Buttons { get; private set; }
 
         public TextEditStyles TextEditStyle {
-            get { return owner.ReadOnly ? TextEditStyles.DisableTextEditor : TextEditStyles.Standard; }
             set { owner.ReadOnly = value == TextEditStyles.DisableTextEditor; }
         }
     }
@@ -162,7 +161,6 @@ namespace DevExpress.XtraEditors {
         public int DropDownRows { get { return owner.MaxDropDownItems; } set { owner.MaxDropDownItems = value; } }
 
         public TextEditStyles TextEditStyle {
-            get { return owner.DropDownStyle == ComboBoxStyle.DropDownList ? TextEditStyles.DisableTextEditor : TextEditStyles.Standard; }
             set { owner.DropDownStyle = value == TextEditStyles.DisableTextEditor ? ComboBoxStyle.DropDownList : ComboBoxStyle.DropDown; }
         }
     }

@@ -21,6 +21,10 @@ public class RecipientCleanupFormTests {
         Harness.WriteMessageFile(folder, "second.txt", "Email_Address,City", "carl@example.com,Oslo", "", "ann@example.com,Rome");
     }
 
+    private static List<string> Conflicts(Answers answers) {
+        return answers.Shown.ConvertAll(dialog => Harness.Field<GroupControl>(dialog, "ConflictGroupControl").Text);
+    }
+
     // Loads both files and the pasted addresses: dana, a repeat of bob, and dana again.
     private RecipientCleanupForm Load() {
         return Harness.RunCleanup(settings, 0, "dana@example.com" + NL + "bob@example.com" + NL + "dana@example.com", "first.txt", "second.txt");
@@ -48,7 +52,7 @@ public class RecipientCleanupFormTests {
             Assert.Equal(DialogResult.OK, form.DialogResult);
             Assert.True(form.Modified);
             // The files were loaded for the first time, so the database list is validated too.
-            Assert.Equal(new[] { "Invalid addresses in the lists", "Invalid addresses in the database" }, answers.Captions);
+            Assert.Equal(new[] { "Invalid addresses in the lists, checked ones are unselected", "Invalid addresses in the database, checked ones are unselected" }, Conflicts(answers));
         }
         Assert.Equal(new[] { "ann@example.com", "bob@example.com", "carl@example.com", "dana@example.com" }, Harness.ReadyAddresses(settings));
         Assert.False(settings.Get_String_Email_Message_List()[0].Get_Email_Selection()[1]);
@@ -92,7 +96,7 @@ public class RecipientCleanupFormTests {
         Assert.False(settings.Get_Email_Message_Files().IsMessageFilesChanged());
         using (Answers answers = new Answers(Harness.Press("OK"))) {
             Harness.RunCleanup(settings, 1, "");
-            Assert.Equal(new[] { "Invalid addresses in the lists" }, answers.Captions);
+            Assert.Equal(new[] { "Invalid addresses in the lists, checked ones are unselected" }, Conflicts(answers));
         }
         // A file changed on disk, or another set of files, is a change again.
         File.SetLastWriteTimeUtc(settings.Get_Message_File_Path("second.txt"), DateTime.UtcNow.AddMinutes(1));
@@ -121,7 +125,7 @@ public class RecipientCleanupFormTests {
         using (Answers answers = new Answers(Harness.Press("OK"), Harness.Press("OK"))) {
             RecipientCleanupForm form = Harness.RunCleanup(settings, 3, "");
             Assert.True(form.Modified);
-            Assert.Equal(new[] { "Duplicate addresses in the lists", "Duplicate addresses in the database" }, answers.Captions);
+            Assert.Equal(new[] { "Duplicate addresses in the lists, checked ones are unselected", "Duplicate addresses in the database, checked ones are unselected" }, Conflicts(answers));
         }
         Assert.Equal(new[] { "ann@example.com", "bob@example.com", "carl@example.com", "dana@example.com" }, Harness.ReadyAddresses(settings));
         Assert.False(settings.Get_String_Email_Message_List()[1].Get_Email_Selection()[1]);
@@ -171,6 +175,7 @@ public class RecipientCleanupFormTests {
         string path = Path.Combine(folder, "unicode.txt");
         File.WriteAllText(path, "Email_Address,Name" + NL + "zoë@example.com,Zoë" + NL, Encoding.Unicode);
         settings.boj().bhd(Globals.EMAIL_ENCODING.UNICODE);
+        // One pasted address reports the progress NaN, cast to int, which the bar keeps in range.
         Harness.RunCleanup(settings, 0, "solo@example.com", path);
         Assert.Equal(new[] { "zoë@example.com", "solo@example.com" }, Harness.ReadyAddresses(settings));
     }
