@@ -133,6 +133,7 @@ public sealed class AppSettings
    public List<int[]> ValidateSqliteMessageList(BackgroundWorker worker)
    {List<int[]> index_list=new List<int[]>();
     List<string> addresses=new List<string>();
+    // Without a database list the stored rows, kept from an earlier load, name no rows to unselect.
     if (_database_email_message_list==null)
     {return index_list;
     }

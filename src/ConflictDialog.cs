@@ -17,7 +17,7 @@ public sealed class ConflictDialog : Form
 /******************************************************************************/
    public ConflictDialog(AppSettings app_settings,List<int[]> index_list,bool check_database,bool check_duplicates)
    {InitializeComponent();
-    ConflictGroupControl.Text=(check_duplicates==true?"Duplicate addresses":"Invalid addresses")+(check_database==true?" in the database":" in the lists")+", checked ones are unselected";
+    ConflictGroupControl.Text=(check_duplicates==true?"Duplicate addresses":"Invalid addresses")+(check_database==true?" in the database":" in the lists");
     foreach (int[] index in index_list)
     {ConflictCheckedListBox.Items.Add(new CheckedListBoxItem(index,app_settings.Get_Email_Address(index)),true);
     }

@@ -52,7 +52,7 @@ public class RecipientCleanupFormTests {
             Assert.Equal(DialogResult.OK, form.DialogResult);
             Assert.True(form.Modified);
             // The files were loaded for the first time, so the database list is validated too.
-            Assert.Equal(new[] { "Invalid addresses in the lists, checked ones are unselected", "Invalid addresses in the database, checked ones are unselected" }, Conflicts(answers));
+            Assert.Equal(new[] { "Invalid addresses in the lists", "Invalid addresses in the database" }, Conflicts(answers));
         }
         Assert.Equal(new[] { "ann@example.com", "bob@example.com", "carl@example.com", "dana@example.com" }, Harness.ReadyAddresses(settings));
         Assert.False(settings.Get_String_Email_Message_List()[0].Get_Email_Selection()[1]);
@@ -96,7 +96,7 @@ public class RecipientCleanupFormTests {
         Assert.False(settings.Get_Email_Message_Files().IsMessageFilesChanged());
         using (Answers answers = new Answers(Harness.Press("OK"))) {
             Harness.RunCleanup(settings, 1, "");
-            Assert.Equal(new[] { "Invalid addresses in the lists, checked ones are unselected" }, Conflicts(answers));
+            Assert.Equal(new[] { "Invalid addresses in the lists" }, Conflicts(answers));
         }
         // A file changed on disk, or another set of files, is a change again.
         File.SetLastWriteTimeUtc(settings.Get_Message_File_Path("second.txt"), DateTime.UtcNow.AddMinutes(1));
@@ -125,7 +125,7 @@ public class RecipientCleanupFormTests {
         using (Answers answers = new Answers(Harness.Press("OK"), Harness.Press("OK"))) {
             RecipientCleanupForm form = Harness.RunCleanup(settings, 3, "");
             Assert.True(form.Modified);
-            Assert.Equal(new[] { "Duplicate addresses in the lists, checked ones are unselected", "Duplicate addresses in the database, checked ones are unselected" }, Conflicts(answers));
+            Assert.Equal(new[] { "Duplicate addresses in the lists", "Duplicate addresses in the database" }, Conflicts(answers));
         }
         Assert.Equal(new[] { "ann@example.com", "bob@example.com", "carl@example.com", "dana@example.com" }, Harness.ReadyAddresses(settings));
         Assert.False(settings.Get_String_Email_Message_List()[1].Get_Email_Selection()[1]);
