@@ -12,6 +12,7 @@ using Xunit;
 // The preferences dialog as the start opens it: on AppSettings over a data folder, with a new
 // AppSettings on the same folder standing for a new process.
 public class SettingsFormTests {
+    private static readonly string[] Checks = { "confirmDialogsCheck", "userConfirmDialogsCheck", "debugModeCheck", "openCloseNotesDbCheck", "logFileCheck", "logAppendCheck", "autoBackupCheck", "autoBackupAppendCheck", "includeAttachmentsCheck", "limitAttachmentSizeCheck", "backgroundImportCheck", "smartUpdateCheck" };
     private readonly string folder = Harness.NewDataFolder();
 
     private string StoredFile { get { return Path.Combine(folder, "Preferences.xml"); } }
@@ -72,7 +73,7 @@ public class SettingsFormTests {
         SettingsForm form = Open();
         using (new Answers()) {
             C<ComboBoxEdit>(form, "skinComboBox").SelectedItem = "Dark";
-            foreach (string check in new[] { "confirmDialogsCheck", "userConfirmDialogsCheck", "debugModeCheck", "openCloseNotesDbCheck", "logFileCheck", "logAppendCheck", "autoBackupCheck", "autoBackupAppendCheck", "includeAttachmentsCheck", "limitAttachmentSizeCheck", "backgroundImportCheck", "smartUpdateCheck" })
+            foreach (string check in Checks)
                 C<CheckEdit>(form, check).Checked = true;
         }
         C<SpinEdit>(form, "emailsPerPromptSpin").Value = 7;
@@ -94,7 +95,7 @@ public class SettingsFormTests {
 
         SettingsForm again = Open();
         Assert.Equal("Dark", C<ComboBoxEdit>(again, "skinComboBox").SelectedItem);
-        foreach (string check in new[] { "confirmDialogsCheck", "userConfirmDialogsCheck", "debugModeCheck", "openCloseNotesDbCheck", "logFileCheck", "logAppendCheck", "autoBackupCheck", "autoBackupAppendCheck", "includeAttachmentsCheck", "limitAttachmentSizeCheck", "backgroundImportCheck", "smartUpdateCheck" })
+        foreach (string check in Checks)
             Assert.True(C<CheckEdit>(again, check).Checked, check);
         Assert.Equal(7m, C<SpinEdit>(again, "emailsPerPromptSpin").Value);
         Assert.Equal(3m, C<SpinEdit>(again, "batchSendDelaySpin").Value);
