@@ -4,12 +4,13 @@
 using System;
 using System.Collections;
 using System.ComponentModel;
+using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Controls;
 
 namespace DevExpress.XtraEditors {
-    public enum LabelAutoSizeMode { Vertical }
+    public enum LabelAutoSizeMode { Default, Vertical }
 
     public static class XtraMessageBox {
         public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) {
@@ -34,7 +35,25 @@ namespace DevExpress.XtraEditors {
     }
 
     public class LabelControl : Label {
-        public LabelAutoSizeMode AutoSizeMode { get; set; }
+        private LabelAutoSizeMode autoSizeMode;
+
+        public LabelAutoSizeMode AutoSizeMode { get { return autoSizeMode; } set { autoSizeMode = value; FitHeight(); } }
+
+        protected override void OnTextChanged(EventArgs e) {
+            base.OnTextChanged(e);
+            FitHeight();
+        }
+
+        protected override void OnSizeChanged(EventArgs e) {
+            base.OnSizeChanged(e);
+            FitHeight();
+        }
+
+        // Vertical auto-size keeps the label's width and makes its height fit all of its text, wrapped.
+        private void FitHeight() {
+            if (autoSizeMode == LabelAutoSizeMode.Vertical)
+                Height = GetPreferredSize(new Size(Width, 0)).Height;
+        }
     }
 
     public class SimpleButton : Button {
@@ -122,6 +141,7 @@ namespace DevExpress.XtraEditors {
     public class MemoEdit : TextEdit {
         public MemoEdit() {
             Multiline = true;
+            AcceptsReturn = true;
             ScrollBars = ScrollBars.Vertical;
         }
     }
@@ -143,6 +163,8 @@ namespace DevExpress.XtraEditors {
             control.Width = 20;
             control.Dock = DockStyle.Right;
             control.Cursor = Cursors.Default;
+            // Mono leaves the text no room in a text box's height, so the button draws it over its whole face.
+            control.Paint += delegate(object sender, PaintEventArgs e) { TextRenderer.DrawText(e.Graphics, control.Text, control.Font, control.ClientRectangle, control.Enabled ? control.ForeColor : SystemColors.GrayText, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter); };
             control.Click += delegate { if (ButtonClick != null) ButtonClick(this, new ButtonPressedEventArgs(button)); };
             Controls.Add(control);
         }
