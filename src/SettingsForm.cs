@@ -1292,9 +1292,10 @@ public sealed class SettingsForm : System.Windows.Forms.Form {
         settings.boj().bhi(userConfirmDialogsCheck.Checked);
         settings.boj().bhj(debugModeCheck.Checked);
 
-        // Stores the encoding Name, element [1], not the display text shown in the combo.
-        settings.boj().bhj(((string[]) encodings[dialogEncodingComboBox.SelectedIndex])[1]);
-        settings.boj().bhk(((string[]) encodings[autoBackupEncodingComboBox.SelectedIndex])[1]);
+        // Stores the encoding Name, element [1], not the display text shown in the combo. A combo
+        // left unselected, by a stored name that no encoding has, keeps the stored name.
+        if (dialogEncodingComboBox.SelectedIndex >= 0) settings.boj().bhj(((string[]) encodings[dialogEncodingComboBox.SelectedIndex])[1]);
+        if (autoBackupEncodingComboBox.SelectedIndex >= 0) settings.boj().bhk(((string[]) encodings[autoBackupEncodingComboBox.SelectedIndex])[1]);
 
         settings.boj().bhi((int) emailsPerPromptSpin.Value);
         settings.boj().bhl((int) batchSendDelaySpin.Value);
@@ -1411,7 +1412,7 @@ public sealed class SettingsForm : System.Windows.Forms.Form {
         try {
             // Any failure to start the process, such as an empty or missing target, is swallowed,
             // so the dialog shows no error.
-            Process p = Process.Start(settings.boj().bhe());
+            Process.Start(settings.boj().bhe())?.Dispose();
          }
         catch (Exception) {}
     }

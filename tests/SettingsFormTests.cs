@@ -117,6 +117,10 @@ public class SettingsFormTests {
         // Saving once more keeps the chosen encodings.
         C<SimpleButton>(again, "okButton").PerformClick();
         Assert.Equal("utf-8", new AppSettings(folder).boj().bhp());
+        // A stored name that no encoding has leaves its combo unselected, and OK keeps that name.
+        Store("DialogEncoding", "x-no-such-encoding");
+        C<SimpleButton>(Open(), "okButton").PerformClick();
+        Assert.Equal("x-no-such-encoding", new AppSettings(folder).boj().bhp());
     }
 
     [Fact]
