@@ -30,7 +30,7 @@ partial class RecipientCleanupForm
         System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(RecipientCleanupForm));
         this.LoadMessageFileGroupControl = new DevExpress.XtraEditors.GroupControl();
         this.LoadMessageProgressBar = new DevExpress.XtraEditors.ProgressBarControl();
-        this.TSPoptipController = new DevExpress.Utils.ToolTipController(this.components);
+        this.LoadMessageToolTipController = new DevExpress.Utils.ToolTipController(this.components);
         this.LoadMessageFileButton = new DevExpress.XtraEditors.SimpleButton();
         this.LoadMessageBackgroundWorker = new System.ComponentModel.BackgroundWorker();
         ((System.ComponentModel.ISupportInitialize)(this.LoadMessageFileGroupControl)).BeginInit();
@@ -45,7 +45,7 @@ partial class RecipientCleanupForm
         this.LoadMessageFileGroupControl.Location = new System.Drawing.Point(13, 13);
         this.LoadMessageFileGroupControl.Name = "LoadMessageFileGroupControl";
         this.LoadMessageFileGroupControl.Size = new System.Drawing.Size(247, 53);
-        this.TSPoptipController.SetSuperTip(this.LoadMessageFileGroupControl, null);
+        this.LoadMessageToolTipController.SetSuperTip(this.LoadMessageFileGroupControl, null);
         this.LoadMessageFileGroupControl.TabIndex = 1;
         this.LoadMessageFileGroupControl.Text = "LoadMessageFileGroup";
         // 
@@ -58,15 +58,15 @@ partial class RecipientCleanupForm
         this.LoadMessageProgressBar.Size = new System.Drawing.Size(243, 31);
         this.LoadMessageProgressBar.TabIndex = 2;
         this.LoadMessageProgressBar.ToolTip = "LoadMessageProgressBar";
-        this.LoadMessageProgressBar.ToolTipController = this.TSPoptipController;
+        this.LoadMessageProgressBar.ToolTipController = this.LoadMessageToolTipController;
         this.LoadMessageProgressBar.ToolTipIconType = DevExpress.Utils.ToolTipIconType.Hand;
         this.LoadMessageProgressBar.ToolTipTitle = "LoadMessageProgressBar";
         // 
-        // TSPoptipController
+        // LoadMessageToolTipController
         // 
-        this.TSPoptipController.IconSize = DevExpress.Utils.ToolTipIconSize.Large;
-        this.TSPoptipController.Rounded = true;
-        this.TSPoptipController.ShowBeak = true;
+        this.LoadMessageToolTipController.IconSize = DevExpress.Utils.ToolTipIconSize.Large;
+        this.LoadMessageToolTipController.Rounded = true;
+        this.LoadMessageToolTipController.ShowBeak = true;
         // 
         // LoadMessageFileButton
         // 
@@ -77,7 +77,7 @@ partial class RecipientCleanupForm
         this.LoadMessageFileButton.TabIndex = 0;
         this.LoadMessageFileButton.Text = "&Cancel";
         this.LoadMessageFileButton.ToolTip = "Press if you want to stop the process of checking messages.";
-        this.LoadMessageFileButton.ToolTipController = this.TSPoptipController;
+        this.LoadMessageFileButton.ToolTipController = this.LoadMessageToolTipController;
         this.LoadMessageFileButton.ToolTipIconType = DevExpress.Utils.ToolTipIconType.Hand;
         this.LoadMessageFileButton.ToolTipTitle = "&Cancel";
         this.LoadMessageFileButton.Click += new System.EventHandler(this.LoadMessageFileButton_Click);
@@ -104,7 +104,7 @@ partial class RecipientCleanupForm
         this.MinimizeBox = false;
         this.Name = "LoadMessages";
         this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-        this.TSPoptipController.SetSuperTip(this, null);
+        this.LoadMessageToolTipController.SetSuperTip(this, null);
         this.Text = "Loading Messages...";
         this.Load += new System.EventHandler(this.LoadMessages_Load);
         this.FormClosing+=new System.Windows.Forms.FormClosingEventHandler(this.LoadMessages_FormClosing);
@@ -121,5 +121,5 @@ partial class RecipientCleanupForm
     private DevExpress.XtraEditors.SimpleButton LoadMessageFileButton;
     private DevExpress.XtraEditors.ProgressBarControl LoadMessageProgressBar;
     private System.ComponentModel.BackgroundWorker LoadMessageBackgroundWorker;
-    private DevExpress.Utils.ToolTipController TSPoptipController;
+    private DevExpress.Utils.ToolTipController LoadMessageToolTipController;
 }
