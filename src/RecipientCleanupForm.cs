@@ -295,13 +295,8 @@ public sealed partial class RecipientCleanupForm : Form
    {ConflictDialog conflict_dialog;
     if (InvokeRequired==true) //Required for accessing form necessary to show the message box.
     {ShowConflictDialogDelegate dialog_delegate=new ShowConflictDialogDelegate(ShowInvalidEmail_MessageListForm);
-     // The arguments are packed in the same order as the delegate parameters, since Invoke passes
-     // them by position.
-     object[] arguments=new object[3];
-     arguments[0]=index_list;
-     arguments[1]=check_database;
-     arguments[2]=check_duplicates;
-     this.Invoke(dialog_delegate,arguments);
+     // Invoke passes the arguments by position, in the order of the delegate parameters.
+     this.Invoke(dialog_delegate,new Object[]{index_list,check_database,check_duplicates});
      return;
     }
     conflict_dialog=new ConflictDialog(_email_sender,index_list,check_database,check_duplicates);
