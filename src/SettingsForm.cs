@@ -217,7 +217,7 @@ public sealed class SettingsForm : System.Windows.Forms.Form {
         // appNameLabel
         // 
         appNameLabel.BackColor = System.Drawing.Color.White;
-        appNameLabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+        appNameLabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
         appNameLabel.ForeColor = System.Drawing.Color.Blue;
         appNameLabel.Location = new System.Drawing.Point(72, 16);
         appNameLabel.Name = "appName";
@@ -263,7 +263,7 @@ public sealed class SettingsForm : System.Windows.Forms.Form {
         // 
         // toolTipController
         // 
-        toolTipController.IconSize = ((DevExpress.Utils.ToolTipIconSize)(DevExpress.Utils.ToolTipIconSize.Small));
+        toolTipController.IconSize = DevExpress.Utils.ToolTipIconSize.Small;
         toolTipController.Rounded = true;
         toolTipController.ShowBeak = true;
         // 
@@ -303,7 +303,7 @@ public sealed class SettingsForm : System.Windows.Forms.Form {
         // appIcon
         // 
         appIcon.BackColor = System.Drawing.Color.White;
-        appIcon.Image = ((System.Drawing.Image)(ImageResources.ajg()));
+        appIcon.Image = ImageResources.ajg();
         appIcon.Location = new System.Drawing.Point(16, 16);
         appIcon.Name = "appIcon";
         appIcon.Size = new System.Drawing.Size(48, 48);
@@ -798,8 +798,8 @@ public sealed class SettingsForm : System.Windows.Forms.Form {
         // 
         // commandLineGroup
         // 
-        commandLineGroup.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
-                 | System.Windows.Forms.AnchorStyles.Right)));
+        commandLineGroup.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left 
+                 | System.Windows.Forms.AnchorStyles.Right;
         commandLineGroup.Controls.Add(commandLineMemo);
         commandLineGroup.Location = new System.Drawing.Point(3, 3);
         commandLineGroup.Name = "groupControl9";
@@ -810,9 +810,9 @@ public sealed class SettingsForm : System.Windows.Forms.Form {
         // 
         // commandLineMemo
         // 
-        commandLineMemo.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
-                 | System.Windows.Forms.AnchorStyles.Left) 
-                 | System.Windows.Forms.AnchorStyles.Right)));
+        commandLineMemo.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom 
+                 | System.Windows.Forms.AnchorStyles.Left 
+                 | System.Windows.Forms.AnchorStyles.Right;
         commandLineMemo.Location = new System.Drawing.Point(5, 23);
         commandLineMemo.Name = "txtAutoBackupPath";
         commandLineMemo.Size = new System.Drawing.Size(316, 222);
@@ -849,9 +849,9 @@ public sealed class SettingsForm : System.Windows.Forms.Form {
         // 
         // tabControl
         // 
-        tabControl.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
-                 | System.Windows.Forms.AnchorStyles.Left) 
-                 | System.Windows.Forms.AnchorStyles.Right)));
+        tabControl.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom 
+                 | System.Windows.Forms.AnchorStyles.Left 
+                 | System.Windows.Forms.AnchorStyles.Right;
         tabControl.Location = new System.Drawing.Point(12, 84);
         tabControl.Name = "xtraTabControl";
         tabControl.SelectedTabPage = generalTabPage;
@@ -896,7 +896,7 @@ public sealed class SettingsForm : System.Windows.Forms.Form {
         // 
         // commandLineNoteLabel
         // 
-        commandLineNoteLabel.AutoSizeMode = ((DevExpress.XtraEditors.LabelAutoSizeMode)(DevExpress.XtraEditors.LabelAutoSizeMode.Vertical));
+        commandLineNoteLabel.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.Vertical;
         commandLineNoteLabel.Location = new System.Drawing.Point(3, 259);
         commandLineNoteLabel.Name = "labelControl24";
         commandLineNoteLabel.Size = new System.Drawing.Size(326, 26);
@@ -1056,8 +1056,8 @@ public sealed class SettingsForm : System.Windows.Forms.Form {
         // 20, current send number 1 to 1000, send pause 10 to 360000, batch delay up to 10 with no
         // minimum set.
         emailsPerPromptSpin.Value = settings.boj().bpx();
-        batchSendDelaySpin.Value = (decimal) settings.boj().bqc();
-        sendPauseDelaySpin.Value = (decimal) settings.boj().bqe();
+        batchSendDelaySpin.Value = settings.boj().bqc();
+        sendPauseDelaySpin.Value = settings.boj().bqe();
         currentSendNumberSpin.Value = settings.boj().bpz();
         openCloseNotesDbCheck.Checked = settings.boj().bqb(); // open close notes db
 
