@@ -43,7 +43,7 @@ public sealed partial class RecipientCleanupForm : Form
    {//Action 0 Load Email_Message text files and fill Email_List.
     // The checks are separate ifs, but since one action code is given only one branch runs.
     if (_action_to_take==0)
-    {LoadMessagesTextBoxText("Loading Email_Message text files.");
+    {SetLoadMessageCaption("Loading Email_Message text files.");
      email_messages_string=Insert_Email_Messages_Into_Email_List();
      PopulateReadyMessages();
     }
@@ -53,7 +53,7 @@ public sealed partial class RecipientCleanupForm : Form
     }
     //Action 2 Rebuild the list of selected Email_Message's.
     if (_action_to_take==2)
-    {LoadMessagesTextBoxText("Removing any any duplicates in both Email_Message lists.");
+    {SetLoadMessageCaption("Removing any any duplicates in both Email_Message lists.");
      PopulateReadyMessages();
     }
     //Action 3 Remove Email_Message duplicates from the lists and the database.
@@ -62,11 +62,11 @@ public sealed partial class RecipientCleanupForm : Form
     }
     //Action 4 Check that a default email address has been filled in.
     if (_action_to_take==4)
-    {LoadMessagesTextBoxText("Validating Ready Email_Message's.");
+    {SetLoadMessageCaption("Validating Ready Email_Message's.");
      ValidateReadyEmailMessages();
     }
     // Restores the caption to the text set in the designer.
-    LoadMessagesTextBoxText("LoadMessageFileGroup");
+    SetLoadMessageCaption("LoadMessageFileGroup");
    }
 /******************************************************************************/
    void ValidateReadyEmailMessages()
@@ -102,7 +102,7 @@ public sealed partial class RecipientCleanupForm : Form
    }
 /******************************************************************************/
    void ValidateEmailMessages()
-   {LoadMessagesTextBoxText("Validating Email_Message addresses.");
+   {SetLoadMessageCaption("Validating Email_Message addresses.");
     _index_list=_email_sender.ValidateEmailMessageList(LoadMessageBackgroundWorker);
     if (_index_list.Count!=0)
     {ShowInvalidEmail_MessageListForm(_index_list,false,false);
@@ -121,11 +121,11 @@ public sealed partial class RecipientCleanupForm : Form
      // Modified tells the caller that selections changed; it is set only after the user accepts
      // the dialog.
      Modified=true;
-     LoadMessagesTextBoxText("Removing any any duplicates in both Email_Message lists.");
+     SetLoadMessageCaption("Removing any any duplicates in both Email_Message lists.");
      PopulateReadyMessages();
     }
     if (_email_sender.Get_Email_Message_Files().IsMessageFilesChanged()==true)
-    {LoadMessagesTextBoxText("Validating Email_Message addresses in database.");
+    {SetLoadMessageCaption("Validating Email_Message addresses in database.");
      _index_list=_email_sender.ValidateSqliteMessageList(LoadMessageBackgroundWorker);
      // A one second pause before the database results are shown.
      System.Threading.Thread.Sleep(1000);
@@ -144,14 +144,14 @@ public sealed partial class RecipientCleanupForm : Form
        }
       }
       Modified=true;
-      LoadMessagesTextBoxText("Removing any any duplicates in both Email_Message lists.");
+      SetLoadMessageCaption("Removing any any duplicates in both Email_Message lists.");
       PopulateReadyMessages();
      }
     }
    }
 /******************************************************************************/
    void CheckForDuplicatesAndRemove()
-   {LoadMessagesTextBoxText("Validating Email_Message addresses.");
+   {SetLoadMessageCaption("Validating Email_Message addresses.");
     _index_list=_email_sender.ValidateEmailMessageList(LoadMessageBackgroundWorker);
     if (_index_list.Count!=0)
     {ShowInvalidEmail_MessageListForm(_index_list,false,true);
@@ -173,7 +173,7 @@ public sealed partial class RecipientCleanupForm : Form
      Modified=true;
     }
     if (_email_sender.Get_Email_Message_Files().IsMessageFilesChanged()==true)
-    {LoadMessagesTextBoxText("Validating Email_Message addresses in database.");
+    {SetLoadMessageCaption("Validating Email_Message addresses in database.");
      _index_list=_email_sender.ValidateSqliteMessageList(LoadMessageBackgroundWorker);
      System.Threading.Thread.Sleep(1000);
      if (_index_list.Count!=0)
@@ -279,9 +279,9 @@ public sealed partial class RecipientCleanupForm : Form
     XtraMessageBox.Show(EMessage,Globals.ApplicationTitle,MessageBoxButtons.OK,MessageBoxIcon.Error);
    }
 /******************************************************************************/
-   void LoadMessagesTextBoxText(string LabelText)
+   void SetLoadMessageCaption(string LabelText)
    {if (InvokeRequired==true) //Required for accessing form necessary to show the message box.
-    {ShowErrorDelegate text_delegate=new ShowErrorDelegate(LoadMessagesTextBoxText);
+    {ShowErrorDelegate text_delegate=new ShowErrorDelegate(SetLoadMessageCaption);
      // The delegate has the same string signature, so it is reused for the caption text.
      Invoke(text_delegate,new Object[]{LabelText});
      return;
